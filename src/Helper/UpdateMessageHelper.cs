@@ -22,8 +22,6 @@ namespace MinoDor.Helper
                 string text;
                 var caption = Application.Current.TryFindResource("MinoDor.DefaultDownloadUpdateManuallyHandler.Title") as string;
 
-                caption = programName + " - " + caption;
-
                 if (string.IsNullOrWhiteSpace(version))
                 {
                     text = Application.Current.TryFindResource("MinoDor.DefaultDownloadUpdateManuallyHandler.Text") as string;
@@ -43,6 +41,8 @@ namespace MinoDor.Helper
                     logger?.Error("Error showing ManualUpdateAvailable message box. Could not find translations.");
                     return;
                 }
+
+                caption = programName + " - " + caption;
 
                 // Yes opens the download page; No or closing the box does nothing. The main
                 // window, when present, owns the box.
@@ -65,8 +65,6 @@ namespace MinoDor.Helper
                 string text;
                 var caption = Application.Current.TryFindResource("MinoDor.DefaultDownloadUpdateHandler.Title") as string;
 
-                caption = programName + " - " + caption;
-
                 if (string.IsNullOrWhiteSpace(version))
                 {
                     text = Application.Current.TryFindResource("MinoDor.DefaultDownloadUpdateHandler.Text") as string;
@@ -82,6 +80,8 @@ namespace MinoDor.Helper
                     logger?.Error("Error showing UpdateAvailable message box. Could not find translations.");
                     return;
                 }
+
+                caption = programName + " - " + caption;
 
                 MessageBox.Show(text, caption, MessageBoxButton.OK, MessageBoxImage.Asterisk);
             });
