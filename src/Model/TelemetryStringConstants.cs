@@ -17,7 +17,7 @@ namespace MinoDor.Model
         public const string TrialOverClicked = "trial_over_clicked";
         public const string TipShown = "tip_shown";
         public const string TipClicked = "tip_clicked";
-        public const string LicenseShown = "tip_shown";
-        public const string LicenseClicked = "tip_clicked";
+        public const string LicenseShown = "license_shown";
+        public const string LicenseClicked = "license_clicked";
     }
 }
